@@ -5,9 +5,9 @@ namespace RENVEVIA {
         public string digitoVerificador(int rut) {
             int peso = 2, suma = 0, restante = rut, resultado;
             string digito;
-            // Converto a string y veo su tama;o.
-            if ((System.Convert.ToString(rut).Length < 7)) {
-                return ""; // rut inv;lido.
+            // Converto a string y veo su tamaño.
+            if (Convert.ToString(rut).Length < 7) {
+                return ""; // rut inválido.
             } else {
                 for (; restante != 0; restante /= 10) {
                     // Weights cycle 2 to 7 starting at the rightmost digit; 12345678 sums to 138.
